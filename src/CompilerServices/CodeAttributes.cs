@@ -1,0 +1,8 @@
+using System;
+using System.Runtime.CompilerServices;
+
+public partial class ReferencedUnitsAttribute : Attribute
+{
+  public string UnitList = null;
+  public int count = 0;
+}
