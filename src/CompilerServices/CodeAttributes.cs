@@ -5,4 +5,9 @@ public partial class ReferencedUnitsAttribute : Attribute
 {
   public string UnitList = null;
   public int count = 0;
+  public ReferencedUnitsAttribute(int count, string UnitList)
+  {
+    this.count = count;
+    this.UnitList = UnitList;
+  }
 }
